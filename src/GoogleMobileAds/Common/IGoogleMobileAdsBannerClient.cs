@@ -1,0 +1,25 @@
+#region
+
+using GoogleMobileAds.Api;
+
+#endregion
+
+namespace GoogleMobileAds.Common
+{
+    /// <summary>
+    /// Banner lifecycle: a view is created first, then loaded, shown or hidden, and finally
+    /// destroyed.
+    /// </summary>
+    internal interface IGoogleMobileAdsBannerClient
+    {
+        void CreateBannerView(string adUnitId, AdSize adSize, AdPosition position);
+
+        void LoadAd(AdRequest request);
+
+        void ShowBannerView();
+
+        void HideBannerView();
+
+        void DestroyBannerView();
+    }
+}

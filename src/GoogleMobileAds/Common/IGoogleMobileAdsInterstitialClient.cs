@@ -1,0 +1,24 @@
+#region
+
+using GoogleMobileAds.Api;
+
+#endregion
+
+namespace GoogleMobileAds.Common
+{
+    /// <summary>
+    /// IsLoaded lets callers check that an ad has loaded before showing it.
+    /// </summary>
+    internal interface IGoogleMobileAdsInterstitialClient
+    {
+        void CreateInterstitialAd(string adUnitId);
+
+        void LoadAd(AdRequest request);
+
+        bool IsLoaded();
+
+        void ShowInterstitial();
+
+        void DestroyInterstitial();
+    }
+}
