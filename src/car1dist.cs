@@ -15,9 +15,9 @@ public class car1dist : MonoBehaviour {
 		currentLap = 0;
 		WAYPOINT_VALUE = 100;
 		level = Application.loadedLevelName;
-		if (level == "level1")
+		if (level == "S4_Level1")
 			LAP_VALUE = 65400;
-		else if (level == "level2")
+		else if (level == "S4_Level2")
 			LAP_VALUE = 140900;
 		distance = 0;
 	}

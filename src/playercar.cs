@@ -23,11 +23,11 @@ public class playercar : MonoBehaviour {
         level = Application.loadedLevelName;
         // LAP_VALUE is static and is set only for these two levels; any other level keeps whatever
         // value was set before.
-        if (level == "level1")
+        if (level == "S4_Level1")
         {
             LAP_VALUE = 65400;
         }
-        else if (level == "level2")
+        else if (level == "S4_Level2")
         {
             LAP_VALUE = 140900;
         }
