@@ -114,25 +114,21 @@ public class othergraphics : MonoBehaviour {
 		Debug.Log("checkFailed : "+checkFailed);
 		Debug.Log("Check Passed  : "+checkPassed);
 		
-		// Stores a 1-based index for the car named "Mclarn". If that name is not found, the result
-		// is 1.
+		// Stores the index of the player's row, "Player", in carname, which the results table ranks
+		// from index 3 (1st) down to 0 (4th). It stays 0 until RankofCar has filled carname.
 		if(LevelManager.checkfinish && score)
 				{
 					for(int i=0;i<carname.Length;i++)
 					{
-						if(carname[i]=="Mclarn")
+						if(carname[i]=="Player")
 						{
 							postionofcar=i;
 						}
 					}
-					// This runs every frame while score is true. In lap mode score is never
-					// cleared, so postionofcar keeps increasing from frame to frame and passes
-					// through 1, 2 and 3 in turn.
-					postionofcar++;
 				}
 		
-		// In lap mode ("timeorlap" 2), positions 1, 2 and 3 map to 1, 3 and 5 stars. Only position
-		// 3 on level 1 writes "lockedlevel2".
+		// In lap mode ("timeorlap" 2), indexes 1, 2 and 3 (3rd, 2nd and 1st) map to 1, 3 and 5
+		// stars, and 4th place to none. Only 1st on level 1 writes "lockedlevel2".
 		if(PlayerPrefs.GetInt("loadlevel")==1 && LevelManager.checkfinish == true && score == true && PlayerPrefs.GetInt("timeorlap")==2)
 		{
 			if(postionofcar ==1)
