@@ -69,9 +69,9 @@ namespace UnityEngine {
 	public class Component : Object {
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public Rigidbody rigidbody { get { return gameObject.GetComponent<Rigidbody> (); } }
+		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 		public AudioSource audio { get { return gameObject.GetComponent<AudioSource> (); } }
-		public Camera camera { get { return gameObject.GetComponent<Camera> (); } }
+		public Camera camera { get { return gameObject.camera; } }
 		public string tag { get { return gameObject.tag; } }
 	}
 
