@@ -34,9 +34,13 @@ public class AICarScript : MonoBehaviour {
 		// The next waypoint is taken once this frame's move would reach the current one.
 		if (Vector3.Distance (target.position, transform.position) <= speed * Time.deltaTime) {
 			lastpassed = target.position;
-			GameObject next = GameObject.Find ("" + (waypoint + 1));
-			waypoint = next != null ? waypoint + 1 : 1;
-			target = next != null ? next.transform : GameObject.Find ("1").transform;
+			waypoint++;
+			GameObject next = GameObject.Find ("" + waypoint);
+			if (next == null) {
+				waypoint = 1;
+				next = GameObject.Find ("1");
+			}
+			target = next.transform;
 		}
 		transform.LookAt (target);
 		rigidbody.velocity = transform.forward * speed;
