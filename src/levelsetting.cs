@@ -217,7 +217,7 @@ public class levelsetting : MonoBehaviour {
 			}
 		}
 		
-		// The prev button steps through the same order as next, 1 to 2 to 4 and back to 1. It
+		// The prev button steps back, 1 to 4, 4 to 2 and 2 to 1. It
 		// repeats the current count image, so the label is drawn even if this frame's next click
 		// just changed the state.
 		if(onee == true && twoo == false && threee == false){
@@ -226,8 +226,8 @@ public class levelsetting : MonoBehaviour {
 			
 			if (GUI.Button(prevRect,"", prev)) {
 				onee = false;
-				twoo = true;
-				threee = false;
+				twoo = false;
+				threee = true;
 				
 			}
 		}
@@ -236,9 +236,9 @@ public class levelsetting : MonoBehaviour {
 					GUI.DrawTexture(new Rect(GetWidth(545),GetHeight(355),GetWidth(15),GetHeight(30)), two);
 					if (GUI.Button(prevRect,"", prev))
 					 {
-					onee = false;
+					onee = true;
 					twoo = false;
-					threee = true;
+					threee = false;
 					}
 			}
 			if(onee == false && twoo == false && threee == true){	
@@ -247,8 +247,8 @@ public class levelsetting : MonoBehaviour {
 					
 					if (GUI.Button(prevRect,"", prev)) 
 					{
-					onee = true;
-					twoo = false;
+					onee = false;
+					twoo = true;
 					threee = false;
 					}
 				

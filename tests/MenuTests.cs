@@ -39,12 +39,16 @@ public class MenuTests {
 	public void RaceSettingsChooseLapsAndMode () {
 		Game.Start ("S6_Levelsetting");
 		Assert.Equal (1, PlayerPrefs.GetInt ("setlap"));
+		Assert.Contains ("texture 4 545,355", Game.Do ("click 510 370", "frames 2", "show"));
+		Assert.Equal (4, PlayerPrefs.GetInt ("setlap"));
+		Game.Do ("click 600 370", "frames 2");
+		Assert.Equal (1, PlayerPrefs.GetInt ("setlap"));
 		Assert.Contains ("texture 2 545,355", Game.Do ("click 600 370", "frames 2", "show"));
 		Assert.Equal (2, PlayerPrefs.GetInt ("setlap"));
 		Assert.Contains ("texture 4 545,355", Game.Do ("click 600 370", "frames 2", "show"));
 		Assert.Equal (4, PlayerPrefs.GetInt ("setlap"));
 		Game.Do ("click 510 370", "frames 2");
-		Assert.Equal (1, PlayerPrefs.GetInt ("setlap"));
+		Assert.Equal (2, PlayerPrefs.GetInt ("setlap"));
 		Assert.Contains ("scene S7_Levelmenutime", Game.Do ("click 230 270", "wait 1.1"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("timeorlap"));
 		Game.Start ("S6_Levelsetting");
