@@ -50,9 +50,10 @@ public class Car : MonoBehaviour
        int position = 1;
 	foreach(Car currentCar in allCars)
 	{
-		print("car distance "+currentCar.GetDistance()+" distance"+currentCar.gameObject.name);
+		float currentDist = currentCar.GetDistance();
+		print("car distance "+currentDist+" distance"+currentCar.gameObject.name);
 		// Position never goes past 4.
-		if(currentCar.GetDistance() > dist && position < 4)
+		if(currentDist > dist && position < 4)
 		{
 		    position++;
 		}

@@ -22,5 +22,8 @@ public class CarTests {
 		Assert.Equal (3, last.GetCarPosition (new Car[] { first, second, last }));
 		Car[] ahead = { Passing ("1", "2"), Passing ("1", "2"), Passing ("1", "2"), Passing ("1", "2"), last };
 		Assert.Equal (4, last.GetCarPosition (ahead));
+		Car shorter = Passing ("3"), longer = Passing ("3");
+		longer.lastWaypoint.position = new Vector3 (0, 0, -5);
+		Assert.Equal (2, shorter.GetCarPosition (new Car[] { shorter, longer }));
 	}
 }
