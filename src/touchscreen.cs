@@ -94,6 +94,10 @@ public class touchscreen : MonoBehaviour {
 		isBrake=false;
 		}
 		
+		if (isBoost)
+		{
+		car.rigidbody.AddForce(transform.forward*5,ForceMode.Acceleration);
+		}
 	}
 	
 	
@@ -104,8 +108,8 @@ public class touchscreen : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Brake input is set here rather than in Update. Boost force is added on every OnGUI call,
-	/// which Unity makes more than once per frame.
+	/// Brake input is set here rather than in Update. Boost force is added once a frame in Update,
+	/// since Unity calls OnGUI more than once per frame.
 	/// </summary>
 	public void OnGUI()
 	
@@ -123,7 +127,6 @@ public class touchscreen : MonoBehaviour {
 	
 	 if (isBoost)
 	{   
-	car.rigidbody.AddForce(transform.forward*5,ForceMode.Acceleration);
 		GUI.DrawTexture(new Rect(GetWidth(620),GetHeight(280),GetWidth(120),GetHeight(135)),BoostbtnActive);
 			
 	}
