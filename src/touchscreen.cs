@@ -58,8 +58,8 @@ public class touchscreen : MonoBehaviour {
 		
 		if(Input.touchCount > 0)
 		{
-		// Each touch overwrites both flags, so the last touch in the list decides; a finger off a
-		// button clears that button even if an earlier finger pressed it.
+		// The first touch sets both flags and later touches can only press a button, so one finger
+		// can hold brake while another holds boost.
 		for (int i = 0; i < Input.touchCount; i++)
 		{
 		Touch touch = Input.GetTouch (i);
@@ -69,7 +69,7 @@ public class touchscreen : MonoBehaviour {
 			if (BrakebtnRect.Contains (touch.position)) {
 				isBrake = true;
 				
-						} else {
+						} else if (i == 0) {
 				isBrake = false;
 			}
 		//Boost Touch
@@ -78,7 +78,7 @@ public class touchscreen : MonoBehaviour {
 				
 						}
 						
-						else
+						else if (i == 0)
 						{
 				isBoost = false;
 			}
