@@ -37,21 +37,20 @@ public class mainmenu : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// The inspector value of musicoffcheck always overwrites the saved "sound" key here, so a
-		// value saved by an earlier session is not what decides the starting state.
-		if(musicoffcheck == true )
+		// The inspector value of musicoffcheck is saved to "sound" only while nothing is saved yet,
+		// so the choice of an earlier session decides the starting state.
+		if(musicoffcheck == true && PlayerPrefs.GetInt("sound") == 0)
 	       {	
 			PlayerPrefs.SetInt("sound",2);
 			PlayerPrefs.Save();	
 		}
-		if(musicoffcheck == false )
+		if(musicoffcheck == false && PlayerPrefs.GetInt("sound") == 0)
 	       {	
 			PlayerPrefs.SetInt("sound",1);
 			PlayerPrefs.Save();	
 		}
 		
-		// These reads only echo the value written just above; PlayerPrefs "sound" is 1 or 2 at
-		// this point.
+		// PlayerPrefs "sound" is 1 or 2 at this point; off pauses the music, as the music button does.
 		if(PlayerPrefs.GetInt("sound") == 1)
 		{
 			musicoffcheck = false;
@@ -59,6 +58,7 @@ public class mainmenu : MonoBehaviour {
 		if(PlayerPrefs.GetInt("sound")==2)
 		{
 			musicoffcheck = true;
+			this.audio.Pause();
 		}
 		ismain = true;
 		isQuit = false;
