@@ -30,8 +30,8 @@ public GameObject car1;
 
 		// The car1 field holds the object tagged "car2", and car2 holds "car1"; selection 1 shows
 		// the car1 field.
-		car1 = GameObject.FindGameObjectWithTag("car2") as GameObject;
-		car2 = GameObject.FindGameObjectWithTag("car1") as GameObject;
+		car1 = GameObject.FindGameObjectWithTag("car2");
+		car2 = GameObject.FindGameObjectWithTag("car1");
 	first=true;
 		second=false;
 		// Resources.Load returns null for a missing asset name, leaving that texture undrawn.

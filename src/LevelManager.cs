@@ -18,9 +18,9 @@ public class LevelManager : MonoBehaviour {
 		// The time race is run alone, so the three opponents are hidden.
 		if(decsion==1){
 			car=new GameObject[3];
-			car[0]=GameObject.FindGameObjectWithTag("car1") as GameObject;
-			car[1]=GameObject.FindGameObjectWithTag("car2") as GameObject;
-			car[2]=GameObject.FindGameObjectWithTag("car3") as GameObject;
+			car[0]=GameObject.FindGameObjectWithTag("car1");
+			car[1]=GameObject.FindGameObjectWithTag("car2");
+			car[2]=GameObject.FindGameObjectWithTag("car3");
 			for (int i=0; i<3; i++)
 			{
 				car[i].SetActive(false);

@@ -15,7 +15,7 @@ public class caldistance : MonoBehaviour {
 	speed.normal.textColor=Color.blue;
 		
 		// Font size is 20/800 of the screen width: 32 on a 1280-wide screen.
-		speed.fontSize=(int)GetWidth(20);
+		speed.fontSize=GetWidth(20);
 		 speed.font = Resources.Load ("MyriadPro-Bold") as Font;
 		speed.fontStyle = FontStyle.BoldAndItalic;
 	}

@@ -40,7 +40,7 @@ public class cameramovment : MonoBehaviour {
 		if (checekfordrivation == true) {
 			// Re-disabled every frame while the flag is true, so the car cannot be driven during
 			// the sweep.
-			car.gameObject.GetComponent <Drivetrain> ().enabled = false;
+			car.GetComponent <Drivetrain> ().enabled = false;
 		}
 		float distCovered = (Time.time - startTime) * speed;
 		float fracJourney = distCovered / journeyLength;

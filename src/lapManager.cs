@@ -31,9 +31,9 @@ public class lapManager : MonoBehaviour {
 		repeatepoints=false;
 		lapcheck=false;
 		finishcheck=false;
-		finshline = GameObject.FindGameObjectWithTag("finish") as GameObject;
-		checkpoints = GameObject.FindGameObjectsWithTag("point") as GameObject[];
-		lapcomplete = GameObject.FindGameObjectWithTag("lapcomplete") as GameObject;
+		finshline = GameObject.FindGameObjectWithTag("finish");
+		checkpoints = GameObject.FindGameObjectsWithTag("point");
+		lapcomplete = GameObject.FindGameObjectWithTag("lapcomplete");
 		// GetInt returns 0 when "setlap" was never saved.
 		finallap=PlayerPrefs.GetInt("setlap");
 	}

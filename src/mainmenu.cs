@@ -109,7 +109,7 @@ public class mainmenu : MonoBehaviour {
 		
 		// Full-screen group for the quit dialog; Rects drawn inside it are relative to its
 		// top-left, which here is the screen origin.
-		GroupRect = new Rect(0, 0, Screen.width * 1, Screen.height * 1);
+		GroupRect = new Rect(0, 0, Screen.width, Screen.height);
 	}
 	
 	// Update is called once per frame

@@ -105,7 +105,7 @@ public class othergraphics : MonoBehaviour {
 		restartRect = new Rect(GetWidth(355), GetHeight(289), GetWidth(190), GetHeight(55));
 		menuRect = new Rect(GetWidth(260), GetHeight(180), GetWidth(190), GetHeight(55));
 		resumeRect = new Rect(GetWidth(309), GetHeight(233), GetWidth(190), GetHeight(55));
-		GroupRect = new Rect(0, 0, Screen.width * 1, Screen.height * 1);
+		GroupRect = new Rect(0, 0, Screen.width, Screen.height);
 	}
 	
 	void Update () {

@@ -32,7 +32,7 @@ public class touchscreen : MonoBehaviour {
 		BrakebtnRect = new Rect(Screen.width*0.08f, Screen.height*0.05f, Screen.width*0.25f, Screen.height*0.25f);
 		isBrake=false;
 		isBoost=false;
-		car = GameObject.FindGameObjectWithTag("Car") as GameObject;
+		car = GameObject.FindGameObjectWithTag("Car");
 	}
 	
 
@@ -54,7 +54,7 @@ public class touchscreen : MonoBehaviour {
 			}
 		}
    		// Sideways tilt is clamped to [-1, 1] and used directly as steering.
-   		AxisCarController.SteerInput  = Mathf.Clamp(Input.acceleration.x*1, -1, 1);
+   		AxisCarController.SteerInput  = Mathf.Clamp(Input.acceleration.x, -1, 1);
 		
 		if(Input.touchCount > 0)
 		{

@@ -22,7 +22,6 @@ namespace UnityEngine {
 		}
 
 		public bool activeSelf { get { return active; } }
-		public GameObject gameObject { get { return this; } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody> (); } }
 		public Camera camera { get { return GetComponent<Camera> (); } }
 
