@@ -22,9 +22,8 @@ public class Car : MonoBehaviour
     
    public void OnTriggerEnter(Collider other)
     {
-     string  sscurrentcheckpoint = other.gameObject.tag ;
      // Waypoint tags must be numbers; a non-numeric tag makes TryParse set currentWaypoint to 0.
-     int.TryParse(sscurrentcheckpoint,out currentWaypoint); 
+     int.TryParse(other.gameObject.tag,out currentWaypoint); 
       
      // Passing waypoint 1 counts a lap.
      if(currentWaypoint == 1)  currentLap++;

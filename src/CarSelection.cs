@@ -167,16 +167,14 @@ public GameObject car1;
 	{
 	
 	float percent = (value*100f)/480f;
-			 int finalheigth = (int) ((Screen.height*percent)/100);
-			 return(finalheigth);
+			 return (int) ((Screen.height*percent)/100);
 			
 		}
 	private  int GetWidth(float value)
 	{
 	
 	float percent = (value*100f)/800f;
-			 int finalwidth = (int) ((Screen.width*percent)/100);
-			 return finalwidth;
+			 return (int) ((Screen.width*percent)/100);
 	
 	}
 	

@@ -31,8 +31,6 @@ public class caldistance : MonoBehaviour {
 	}
 	public void OnTriggerEnter(Collider other)
 	{
-		string  ssnextpoint = other.gameObject.tag;
-
 		// lastWaypoint must be assigned before the first trigger, or GetDistance has no start
 		// point.
 		nextwavepoint = other.transform;
@@ -57,8 +55,7 @@ GUI.Label(new Rect(GetWidth(202) ,GetHeight(200) ,GetWidth(200) ,GetHeight(200))
 	{
 	
 	float percent = (value*100f)/480f;
-			 int finalheigth = (int) ((Screen.height*percent)/100);
-			 return(finalheigth);
+			 return (int) ((Screen.height*percent)/100);
 			
 		}
 	
@@ -66,8 +63,7 @@ GUI.Label(new Rect(GetWidth(202) ,GetHeight(200) ,GetWidth(200) ,GetHeight(200))
 	{
 	
 	float percent = (value*100f)/800f;
-			 int finalwidth = (int) ((Screen.width*percent)/100);
-			 return finalwidth;
+			 return (int) ((Screen.width*percent)/100);
 	
 	}
 }

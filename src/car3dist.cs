@@ -34,8 +34,7 @@ public class car3dist : MonoBehaviour {
 	}
 	public void		OnTriggerEnter(Collider other)
 	{
-		string nextwaypointname = other.gameObject.tag;
-		int.TryParse(nextwaypointname, out currentWaypoint);
+		int.TryParse(other.gameObject.tag, out currentWaypoint);
 		// Passing the checkpoint tagged "1" starts a new lap. A tag that is not a number sets
 		// currentWaypoint to 0.
 		if (currentWaypoint == 1)

@@ -59,11 +59,9 @@ public class playercar : MonoBehaviour {
     // transformation and update our current waypoint value
     public void OnTriggerEnter(Collider other)
     {
-        string checkpoint = other.gameObject.tag;
-
         // Waypoint triggers carry their index as the tag. A non-numeric tag makes TryParse write
         // 0.
-        int.TryParse(checkpoint, out currentWaypoint);
+        int.TryParse(other.gameObject.tag, out currentWaypoint);
 
         // Passing waypoint 1 counts as starting a new lap.
         if (currentWaypoint == 1)

@@ -2,15 +2,13 @@ using UnityEngine;
 
 public class tags : MonoBehaviour {
 
-    private GameObject tagss;
     void Start() {
     
         // This expects objects named "2" through "1408" to exist. Find returns null for a missing
         // one.
         for (int i = 2; i < 1409; i++)
         {
-            tagss = GameObject.Find("" + i);
-            tagss.tag = "" + i;
+            GameObject.Find("" + i).tag = "" + i;
         
         }
            

@@ -143,8 +143,7 @@ private int  GetHeight(float value)
 {
 
 float percent = (value*100f)/480f;
-		 int finalheigth = (int) ((Screen.height*percent)/100);
-		 return(finalheigth);
+		 return (int) ((Screen.height*percent)/100);
 		
 	}
 
@@ -155,8 +154,7 @@ private  int GetWidth(float value)
 {
 
 float percent = (value*100f)/800f;
-		 int finalwidth = (int) ((Screen.width*percent)/100);
-		 return finalwidth;
+		 return (int) ((Screen.width*percent)/100);
 
 }
 
