@@ -1,12 +1,12 @@
 using UnityEngine;
 
 public class roadcollider : MonoBehaviour {
-    bool istriiger;
+    bool touchedroad;
     bool ischeck;
 
 	// Use this for initialization
     void Start() {
-        istriiger = false;
+        touchedroad = false;
         ischeck = true;
 	}
 	
@@ -15,7 +15,7 @@ public class roadcollider : MonoBehaviour {
 
         // ischeck is cleared so the failure flag is raised only once, on the frame after the road
         // is touched.
-        if (istriiger && ischeck) {
+        if (touchedroad && ischeck) {
             othergraphics.isFailed = true;
             ischeck = false;
         }
@@ -24,7 +24,7 @@ public class roadcollider : MonoBehaviour {
     public void OnCollisionEnter(Collision other)
     {
         if (other.transform.tag == "road")
-            istriiger = true;
+            touchedroad = true;
 
 
     }
