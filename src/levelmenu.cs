@@ -63,7 +63,7 @@ public class levelmenu : MonoBehaviour
     void Start () {
         // The handler is attached here and never removed, so the ad manager keeps a reference to
         // this screen for as long as it lives.
-        AdManager.onIntAdCompleted += new MoodyGoogleAdmobScript.onIntAdCompletedEventHandler(onAdCompletion);
+        AdManager.onIntAdCompleted += onAdCompletion;
 
     	// The array is replaced here, so any star textures assigned in the inspector are
     	// discarded; index 0 is the empty star and 1 the filled one.

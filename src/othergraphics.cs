@@ -51,7 +51,7 @@ public class othergraphics : MonoBehaviour {
 	void Start () {
 		// Subscribed on every scene load with no matching unsubscribe, so each reload adds another
 		// handler to AdsManager.
-		AdsManager.onIntAdCompleted +=new MoodyGoogleAdmobScript.onIntAdCompletedEventHandler(onAdCompletion);
+		AdsManager.onIntAdCompleted += onAdCompletion;
 		
 		// Four racers. carname is filled elsewhere, and this screen reads indices 0 to 3, showing
 		// index 3 as rank 1.
